@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace ValidationDemo {
+    public partial class App : Application {
+    }
+}

@@ -1,0 +1,9 @@
+namespace XAMLSyntax {
+    using System.Windows;
+
+    /// <summary>
+    /// App
+    /// </summary>
+    public partial class App : Application {
+    }
+}

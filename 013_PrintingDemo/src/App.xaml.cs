@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace PrintingDemo
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Dorbevel.ProCSharp.WPF
+{
+    public partial class App : Application
+    {
+    }
+}
