@@ -1,0 +1,20 @@
+using System;
+
+namespace Examples
+{
+    // Runs the example that the first argument names.
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "AppSupport": AppSupportExample.Run(); return 0;
+                case "Languages": LanguagesExample.Run(); return 0;
+                default:
+                    Console.Error.WriteLine("usage: Examples.exe AppSupport|Languages");
+                    return 1;
+            }
+        }
+    }
+}
