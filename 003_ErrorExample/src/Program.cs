@@ -1,4 +1,4 @@
-using ClassLibrary2;
+using Dorbevel.ProCSharp.WPF;
 
 namespace ErrorExample
 {

@@ -2,6 +2,7 @@ namespace CSharp
 {
     using System.Collections.Generic;
     using System.Linq;
+    using Dorbevel.ProCSharp.WPF;
 
 
     internal static class Linq

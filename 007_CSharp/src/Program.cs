@@ -1,6 +1,7 @@
 namespace CSharp
 {
     using System;
+    using Dorbevel.ProCSharp.Languages;
 
 
     class Program
@@ -8,7 +9,7 @@ namespace CSharp
         static void Main(string[] args)
         {
             int x = 1;
-            PassingParamters passingParamters = new PassingParamters();
+            PassingParameters passingParamters = new PassingParameters();
             passingParamters.ChangeVal(ref x);
             int y;
             passingParamters.GetVal(out y);

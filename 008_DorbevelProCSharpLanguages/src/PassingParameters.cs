@@ -16,5 +16,21 @@ namespace Dorbevel.ProCSharp.Languages
     {
       Console.Out.WriteLine (i);
     }
+
+    /// <summary>
+    /// The caller's variable itself is passed, so the change reaches it.
+    /// </summary>
+    public void ChangeVal (ref int i)
+    {
+      i++;
+    }
+
+    /// <summary>
+    /// An out parameter must be set before the method returns.
+    /// </summary>
+    public void GetVal (out int i)
+    {
+      i = 42;
+    }
   };
 }

@@ -16,5 +16,10 @@ namespace Dorbevel.ProCSharp.WPF
             get;
             set;
         }
+
+        public string GetFullName(string firstName, string lastName)
+        {
+            return firstName + " " + lastName;
+        }
     }
 }
