@@ -9,10 +9,11 @@ namespace Examples
         {
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "Activities": ActivitiesExample.Run(); return 0;
                 case "AppSupport": AppSupportExample.Run(); return 0;
                 case "Languages": LanguagesExample.Run(); return 0;
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe AppSupport|Languages");
+                    Console.Error.WriteLine("usage: Examples.exe Activities|AppSupport|Languages");
                     return 1;
             }
         }
