@@ -4,6 +4,9 @@ using System.Reflection;
 using Dorbevel.ProCSharp.WPF;
 using Xunit;
 
+// Tests swap the process's Console.Out, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class LateBoundAndTourTests
 {
     static string RunMain(Assembly program)
