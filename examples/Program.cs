@@ -12,8 +12,11 @@ namespace Examples
                 case "Activities": ActivitiesExample.Run(); return 0;
                 case "AppSupport": AppSupportExample.Run(); return 0;
                 case "Languages": LanguagesExample.Run(); return 0;
+                case "MagicShop": MagicShopExample.Run(); return 0;
+                case "Payments": PaymentsExample.Run(); return 0;
+                case "SqlServer": SqlServerExample.Run(); return 0;
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe Activities|AppSupport|Languages");
+                    Console.Error.WriteLine("usage: Examples.exe Activities|AppSupport|Languages|MagicShop|Payments|SqlServer");
                     return 1;
             }
         }
