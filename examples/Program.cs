@@ -15,8 +15,9 @@ namespace Examples
                 case "MagicShop": MagicShopExample.Run(); return 0;
                 case "Payments": PaymentsExample.Run(); return 0;
                 case "SqlServer": SqlServerExample.Run(); return 0;
+                case "WCFRegistration": WCFRegistrationExample.Run(); return 0;
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe Activities|AppSupport|Languages|MagicShop|Payments|SqlServer");
+                    Console.Error.WriteLine("usage: Examples.exe Activities|AppSupport|Languages|MagicShop|Payments|SqlServer|WCFRegistration");
                     return 1;
             }
         }

@@ -1,0 +1,9 @@
+namespace WCFRegistration
+{
+    /// <summary>
+    /// The application's first page.
+    /// </summary>
+    public class MainPage : System.Windows.Controls.UserControl
+    {
+    }
+}
