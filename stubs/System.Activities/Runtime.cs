@@ -96,24 +96,22 @@ namespace System.Activities
         {
             var root = new ActivityInstance(workflow, null, this) { OnCompleted = r => _done = true };
             Enqueue(() => Work(root, root.Start));
-            while (true)
+            // Only this thread runs the work, so only it sets _done.
+            while (!_done)
             {
-                Action next;
+                Action next = null;
                 lock (_work)
+                    if (_work.Count > 0)
+                        next = _work.Dequeue();
+                if (next != null)
                 {
-                    if (_work.Count == 0 && !_done && onIdle != null)
-                    {
-                        Monitor.Exit(_work);
-                        try { onIdle(); }
-                        finally { Monitor.Enter(_work); }
-                    }
-                    while (_work.Count == 0 && !_done)
-                        Monitor.Wait(_work);
-                    if (_done)
-                        break;
-                    next = _work.Dequeue();
+                    next();
+                    continue;
                 }
-                next();
+                onIdle?.Invoke();
+                lock (_work)
+                    while (_work.Count == 0)
+                        Monitor.Wait(_work);
             }
             if (_fault != null)
                 ExceptionDispatchInfo.Capture(_fault).Throw();
