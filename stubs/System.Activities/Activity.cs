@@ -53,7 +53,7 @@ namespace System.Activities
         internal IEnumerable<Argument> Arguments()
         {
             return GetType().GetProperties()
-                .Where(p => typeof(Argument).IsAssignableFrom(p.PropertyType) && p.GetIndexParameters().Length == 0)
+                .Where(p => typeof(Argument).IsAssignableFrom(p.PropertyType))
                 .Select(p => (Argument)p.GetValue(this))
                 .Where(a => a != null);
         }

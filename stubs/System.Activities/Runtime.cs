@@ -67,8 +67,7 @@ namespace System.Activities
             Closed = true;
             if (Parent != null)
                 Parent.Pending--;
-            foreach (var child in Children)
-                child.Cancel();
+            CancelChildren();
             Runtime.RemoveBookmarks(this);
         }
 
