@@ -17,7 +17,7 @@ namespace FlowDocumentsDemo
 
             // Relative path resolves against the current working directory, not the program
             // folder; a missing file throws here before the window shows.
-            FileStream fs = File.OpenRead("FlowDocument2.xaml");
+            using FileStream fs = File.OpenRead("FlowDocument2.xaml");
             // Root element must be a FlowDocument; otherwise the cast yields null and the reader
             // shows no document.
             FlowDocument fd = XamlReader.Load(fs) as FlowDocument;

@@ -1,5 +1,6 @@
 namespace XAMLSyntax {
     using System.Windows;
+    using System.Windows.Controls;
     using System.Windows.Media;
 
     /// <summary>
@@ -22,9 +23,9 @@ namespace XAMLSyntax {
         private void OnButtonClick(object sender, RoutedEventArgs e)
         {
 			BrushConverter converter = new BrushConverter();
-			// The returned brush is discarded; ConvertFromString throws FormatException for an
+			// The brush colours the clicked button; ConvertFromString throws FormatException for an
 			// unrecognised colour name or null reference for null input.
-			converter.ConvertFromString("Red");
+			((Control)sender).Background = (Brush)converter.ConvertFromString("Red");
         }
     }
 }

@@ -29,8 +29,8 @@ namespace PrintingDemo
                 myPrintDialog.PrintVisual(canvas1, "Print Demo");
 
 
-            LocalPrintServer myPrintServer = new LocalPrintServer();
-            PrintQueue myPrintQueue = myPrintServer.DefaultPrintQueue;
+            using LocalPrintServer myPrintServer = new LocalPrintServer();
+            using PrintQueue myPrintQueue = myPrintServer.DefaultPrintQueue;
             PrintTicket myPrintTicket = myPrintQueue.DefaultPrintTicket;
             // Capabilities are read against the default ticket, so each option below is set only
             // when the printer lists it; otherwise the ticket keeps its default value.

@@ -27,14 +27,15 @@ namespace ParseTest
                 if (((uhledlouhosti[3] == "N") && (uhledsirky[3] == "E"))) orientace = Orientation.NorthEast;
                 else if (((uhledlouhosti[3] == "S") && (uhledsirky[3] == "W"))) orientace = Orientation.SouthWest;
                 else if (((uhledlouhosti[3] == "S") && (uhledsirky[3] == "E"))) orientace = Orientation.SouthEast;
-                else orientace = Orientation.NorthWest;
-                // A non-numeric part throws FormatException and a missing comma or part throws
+                else if (((uhledlouhosti[3] == "N") && (uhledsirky[3] == "W"))) orientace = Orientation.NorthWest;
+                else throw new FormatException("Unknown hemisphere letters.");
+                // An unknown hemisphere letter or a non-numeric part throws FormatException and a missing comma or part throws
                 // IndexOutOfRangeException. The catch below turns both into ArgumentException.
                 return Tuple.Create(int.Parse(uhledlouhosti[0]), int.Parse(uhledlouhosti[1]), int.Parse(uhledlouhosti[2]), int.Parse(uhledsirky[0]), int.Parse(uhledsirky[1]), int.Parse(uhledsirky[2]), orientace);
             }
             catch (Exception e)
             {
-                throw new System.ArgumentException("Argument has a wrong syntax. This syntax is required: 37˚47\'0\"N,122˚26\'0\"W", e.Message);
+                throw new System.ArgumentException("Argument has a wrong syntax. This syntax is required: 37˚47\'0\"N,122˚26\'0\"W", e);
             }
         }
         static void Main(string[] args)
