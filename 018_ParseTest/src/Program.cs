@@ -16,26 +16,25 @@ namespace ParseTest
         {
             try
             {
-                string pozice = s;
-                string[] dvezachytavani = pozice.Split(',');
-                char[] delitka = new char[] { '°', '\'', '"' };
-                string[] uhledlouhosti = dvezachytavani[0].Split(delitka);
-                string[] uhledsirky = dvezachytavani[1].Split(delitka);
-                Orientation orientace;
+                string[] coordinates = s.Split(',');
+                char[] separators = new char[] { '°', '\'', '"' };
+                string[] latitude = coordinates[0].Split(separators);
+                string[] longitude = coordinates[1].Split(separators);
+                Orientation orientation;
                 // Splitting "50°10'0\"N" on the three marks gives ["50","10","0","N"], so index 3
                 // holds the hemisphere letter.
-                if (((uhledlouhosti[3] == "N") && (uhledsirky[3] == "E"))) orientace = Orientation.NorthEast;
-                else if (((uhledlouhosti[3] == "S") && (uhledsirky[3] == "W"))) orientace = Orientation.SouthWest;
-                else if (((uhledlouhosti[3] == "S") && (uhledsirky[3] == "E"))) orientace = Orientation.SouthEast;
-                else if (((uhledlouhosti[3] == "N") && (uhledsirky[3] == "W"))) orientace = Orientation.NorthWest;
+                if (latitude[3] == "N" && longitude[3] == "E") orientation = Orientation.NorthEast;
+                else if (latitude[3] == "S" && longitude[3] == "W") orientation = Orientation.SouthWest;
+                else if (latitude[3] == "S" && longitude[3] == "E") orientation = Orientation.SouthEast;
+                else if (latitude[3] == "N" && longitude[3] == "W") orientation = Orientation.NorthWest;
                 else throw new FormatException("Unknown hemisphere letters.");
                 // An unknown hemisphere letter or a non-numeric part throws FormatException and a missing comma or part throws
                 // IndexOutOfRangeException. The catch below turns both into ArgumentException.
-                return Tuple.Create(int.Parse(uhledlouhosti[0]), int.Parse(uhledlouhosti[1]), int.Parse(uhledlouhosti[2]), int.Parse(uhledsirky[0]), int.Parse(uhledsirky[1]), int.Parse(uhledsirky[2]), orientace);
+                return Tuple.Create(int.Parse(latitude[0]), int.Parse(latitude[1]), int.Parse(latitude[2]), int.Parse(longitude[0]), int.Parse(longitude[1]), int.Parse(longitude[2]), orientation);
             }
             catch (Exception e)
             {
-                throw new System.ArgumentException("Argument has a wrong syntax. This syntax is required: 37˚47\'0\"N,122˚26\'0\"W", e);
+                throw new ArgumentException("Argument has a wrong syntax. This syntax is required: 37˚47\'0\"N,122˚26\'0\"W", e);
             }
         }
         static void Main(string[] args)
