@@ -9,10 +9,10 @@ namespace CSharp
         static void Main(string[] args)
         {
             int x = 1;
-            PassingParameters passingParamters = new PassingParameters();
-            passingParamters.ChangeVal(ref x);
+            PassingParameters passingParameters = new PassingParameters();
+            passingParameters.ChangeVal(ref x);
             int y;
-            passingParamters.GetVal(out y);
+            passingParameters.GetVal(out y);
 
             long l = 3;
             // The explicit cast is required because long to int can lose data; with 3 the value is
