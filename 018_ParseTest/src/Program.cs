@@ -28,8 +28,9 @@ namespace ParseTest
                 else if (latitude[3] == "S" && longitude[3] == "E") orientation = Orientation.SouthEast;
                 else if (latitude[3] == "N" && longitude[3] == "W") orientation = Orientation.NorthWest;
                 else throw new FormatException("Unknown hemisphere letters.");
-                // An unknown hemisphere letter or a non-numeric part throws FormatException and a missing comma or part throws
-                // IndexOutOfRangeException. The catch below turns both into ArgumentException.
+                // An unknown hemisphere letter or a non-numeric part throws FormatException and a
+                // missing comma or part throws IndexOutOfRangeException. The catch below turns both
+                // into ArgumentException.
                 return Tuple.Create(int.Parse(latitude[0]), int.Parse(latitude[1]), int.Parse(latitude[2]), int.Parse(longitude[0]), int.Parse(longitude[1]), int.Parse(longitude[2]), orientation);
             }
             catch (Exception e)
